@@ -21,7 +21,6 @@ namespace client_csharp
             string file_path;
             string option;
             List<string> keywords = new List<string>();
-            List<List<string>> result = new List<List<string>>();
 
             // Both forms need at least three arguments; with "/O" and exactly three, the keyword
             // list stays empty.
@@ -58,9 +57,7 @@ namespace client_csharp
 
 
             Array keywords_array = keywords.ToArray();
-            Array array_lines = result.ToArray();
-            // The out parameter replaces array_lines, so the array built from result is never
-            // read.
+            Array array_lines;
             _finder.Searcher(file_path, keywords_array, option, out array_lines);
 
             return 0;
