@@ -1,4 +1,3 @@
-using client_csharp;
 using System;
 using System.Collections.Generic;
 using System.Linq;
